@@ -173,6 +173,9 @@ namespace WikiquoteScreensaver.Screensaver
                 StoryBoard.Begin(this);
             }
         }
+        // The "StoryBoard" resource of the XAML, which gets no field of its own
+        Storyboard StoryBoard => (Storyboard)Resources["StoryBoard"];
+
         // The default binary file containing all the quotes
         static readonly string DefaultBinaryQuotesFile = Path.Combine(
             System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
