@@ -393,7 +393,7 @@ namespace WikiquoteScreensaver.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to An error occurred while loading the file..
+        ///   Looks up a localized string similar to An error occurred while loading the file {0}..
         /// </summary>
         public static string ErrorLoadingFile {
             get {
@@ -711,7 +711,7 @@ namespace WikiquoteScreensaver.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Page number.
+        ///   Looks up a localized string similar to Page {0} of {1}.
         /// </summary>
         public static string PageNumber {
             get {
@@ -738,7 +738,7 @@ namespace WikiquoteScreensaver.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Quote description.
+        ///   Looks up a localized string similar to From {0}: {1}.
         /// </summary>
         public static string QuoteDescription {
             get {
