@@ -17,7 +17,9 @@ namespace Tests
         [InlineData("Wave", true)]
         public void ShaderIsAWellFormedPs20StreamFromSamplerToColourOutput(string name, bool readsAnimateValue)
         {
-            var bytes = File.ReadAllBytes(SourceFiles.Path($"001_ShaderEffects/Effects/{name}.ps"));
+            // The resource that CustomShaderEffect's pack URI names in the built ShaderEffects assembly.
+            var shader = (Stream)Checkout.Resources("001_ShaderEffects", "ShaderEffects.dll", "ShaderEffects.g")[$"effects/{name.ToLowerInvariant()}.ps"];
+            var bytes = new BinaryReader(shader).ReadBytes((int)shader.Length);
             Assert.Equal(0, bytes.Length % 4);
             var tokens = Enumerable.Range(0, bytes.Length / 4).Select(i => BitConverter.ToUInt32(bytes, 4 * i)).ToArray();
             Assert.Equal(0xFFFF0200u, tokens[0]);

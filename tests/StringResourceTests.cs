@@ -2,27 +2,25 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Xml.Linq;
 using Xunit;
 
 namespace Tests
 {
     public sealed class StringResourceTests
     {
-        static Dictionary<string, string> Texts(string resx) =>
-            XDocument.Load(SourceFiles.Path("002_WikiquoteScreensaver/src/" + resx)).Root.Elements("data")
-                .ToDictionary(data => (string)data.Attribute("name"), data => (string)data.Element("value"));
+        const string Screensaver = "002_WikiquoteScreensaver/src";
 
         [Theory]
-        [InlineData("Properties/Resources.cs", "Properties/Resources.resx")]
-        [InlineData("NewItems.Designer.cs", "NewItems.resx")]
-        public void EveryStringThatIsReadHasAText(string reader, string resx)
+        [InlineData("Properties/Resources.cs")]
+        [InlineData("NewItems.Designer.cs")]
+        public void EveryStringThatIsReadHasAText(string reader)
         {
-            var texts = Texts(resx);
-            var code = File.ReadAllText(SourceFiles.Path("002_WikiquoteScreensaver/src/" + reader));
+            var code = File.ReadAllText(Checkout.Path($"{Screensaver}/{reader}"));
+            var baseName = Regex.Match(code, "new global::System.Resources.ResourceManager\\(\"([\\w.]+)\"").Groups[1].Value;
+            var texts = Checkout.Resources(Screensaver, "WikiquoteScreensaver.exe", baseName);
             foreach (Match key in Regex.Matches(code, "GetString\\(\"(\\w+)\""))
             {
-                Assert.False(string.IsNullOrEmpty(texts.GetValueOrDefault(key.Groups[1].Value)), key.Groups[1].Value);
+                Assert.False(string.IsNullOrEmpty(texts.GetValueOrDefault(key.Groups[1].Value) as string), key.Groups[1].Value);
             }
         }
 
@@ -32,8 +30,9 @@ namespace Tests
         [InlineData("ErrorLoadingFile", 1)]
         public void FormattedTextsShowAllTheirData(string key, int count)
         {
+            var texts = Checkout.Resources(Screensaver, "WikiquoteScreensaver.exe", "WikiquoteScreensaver.Properties.Resources");
             var data = Enumerable.Range(0, count).Select(i => $"<data {i}>").ToArray();
-            var shown = string.Format(Texts("Properties/Resources.resx")[key], data);
+            var shown = string.Format((string)texts[key], data);
             Assert.All(data, item => Assert.Contains(item, shown));
         }
     }

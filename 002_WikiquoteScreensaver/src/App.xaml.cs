@@ -23,8 +23,9 @@ namespace WikiquoteScreensaver {
                 Background = Brushes.Black,
                 Content = new ScreensaverPage()
             };
-            window.KeyDown += (s, args) => Shutdown();
-            window.MouseDown += (s, args) => Shutdown();
+            // Preview events reach the window before the page's document viewer can handle them.
+            window.PreviewKeyDown += (s, args) => Shutdown();
+            window.PreviewMouseDown += (s, args) => Shutdown();
             window.Show();
         }
     }
