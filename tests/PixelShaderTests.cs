@@ -29,14 +29,15 @@ namespace Tests
             while (tokens[at] != 0x0000FFFF)
             {
                 var opcode = tokens[at] & 0xFFFF;
-                var operands = tokens.Skip(at + 1).Take((int)(tokens[at] >> 24 & 0xF)).ToArray();
+                var length = (int)(tokens[at] >> 24 & 0xF);
+                var operands = tokens.Skip(at + 1).Take(length).ToArray();
                 // def carries four floats after its register; every other operand is a register.
                 var registers = opcode == 0x51 ? operands.Take(1).ToArray() : operands;
                 Assert.All(registers, operand => Assert.Equal(RegisterFlag, operand & RegisterFlag));
                 sampled |= opcode == 0x42 && RegisterType(operands[2]) == 10 && (operands[2] & 0x7FF) == 0;
                 wroteColour |= opcode != 0x1F && RegisterType(operands[0]) == 8;
                 readC0 |= opcode != 0x51 && operands.Skip(1).Any(o => RegisterType(o) == 2 && (o & 0x7FF) == 0);
-                at += 1 + (int)(tokens[at] >> 24 & 0xF);
+                at += 1 + length;
             }
             Assert.Equal(tokens.Length - 1, at);
             Assert.True(sampled && wroteColour);

@@ -7,7 +7,7 @@ using WikiquoteScreensaverLib.Common;
 using WikiquoteScreensaverLib.IO.FileIO;
 using Xunit;
 
-namespace WikiquoteScreensaverLib.Tests
+namespace Tests
 {
     public sealed class ScreensaverDataTests : IDisposable
     {
