@@ -45,7 +45,7 @@ namespace WikiquoteScreensaver.Common {
         /// <param name="targetType">The enumeration type.</param>
         /// <param name="parameter">The name of the enumeration value to return.</param>
         /// <param name="culture">The culture to use in the converter.</param>
-        /// <returns>Returns the enumeration value named by the parameter, otherwise DependencyProperty.UnsetValue.</returns>
+        /// <returns>Returns the enumeration value named by the parameter when the value is true, Binding.DoNothing when it is not, and DependencyProperty.UnsetValue without a parameter.</returns>
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
             string parameterText = parameter as string;
 
@@ -53,8 +53,12 @@ namespace WikiquoteScreensaver.Common {
                 return DependencyProperty.UnsetValue;
             }
 
-            // The boolean value is ignored, so an update with either true or false writes back the
-            // member named by the parameter.
+            // Only a checked button writes back the member named by the parameter. A button that
+            // becomes unchecked leaves the source as it is, so it cannot undo the new selection.
+            if (!true.Equals(value)) {
+                return Binding.DoNothing;
+            }
+
             return Enum.Parse(targetType, parameterText);
         }
 
